@@ -483,6 +483,9 @@ namespace GraphMLGenerator
                     _dataTable.DefaultView.RowFilter = ("");
                 }
                 
+                // Mono rebuilds the rows of a filtered view without DataBindingComplete
+                this.DataGridViewRefresh();
+                
                 // Set rows in selection
                 textRowsInSelection.Text = _dataTable.DefaultView.Count.ToString();
             }
@@ -517,6 +520,7 @@ namespace GraphMLGenerator
                 
                 // Sort Descending
                 _dataTable.DefaultView.Sort = columnMetric + " Desc ";
+                this.DataGridViewRefresh();
                 // pairs is graph list; create list of data pairs
                 System.Collections.ArrayList pairs = new System.Collections.ArrayList();
                 for (int i = 0; i < _dataTable.DefaultView.Count; i++)
