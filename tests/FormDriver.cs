@@ -24,6 +24,7 @@ namespace GraphMLGenerator.Tests
         private readonly Queue<string> _answers = new Queue<string>();
         private readonly List<Form> _answered = new List<Form>();
         private Form _colorDialog;
+        private int _colorTicks;
 
         public FormDriver()
         {
@@ -45,8 +46,8 @@ namespace GraphMLGenerator.Tests
         }
 
         // Clicks a button; each answer goes to the next dialog that opens: a file name for a file
-        // dialog, a button text for a message box (otherwise its last button), any word for the
-        // colour dialog (its first base colour is clicked).
+        // dialog, a button text for a message box (otherwise its last button), the number of a
+        // swatch in reading order for the colour dialog.
         public void Click(string buttonName, params string[] answers)
         {
             foreach (string answer in answers)
@@ -57,9 +58,21 @@ namespace GraphMLGenerator.Tests
             timer.Interval = 100;
             timer.Tick += new EventHandler(this.AnswerDialogs);
             timer.Start();
-            Get<Button>(buttonName).PerformClick();
+            Button button = Get<Button>(buttonName);
+            Control page = button.Parent;
+            while (!(page is TabPage))
+            {
+                page = page.Parent;
+            }
+            Get<TabControl>("FormTabControl").SelectedTab = (TabPage)page;
+            button.PerformClick();
             timer.Stop();
             System.Windows.Forms.Application.DoEvents();
+            if (_answers.Count > 0)
+            {
+                _answers.Clear();
+                throw new InvalidOperationException("A dialog expected after " + buttonName + " was not shown.");
+            }
         }
 
         // Opens a data table through "Open File"
@@ -80,8 +93,17 @@ namespace GraphMLGenerator.Tests
         {
             if (_colorDialog != null)
             {
-                FindButton(_colorDialog, "OK").PerformClick();
-                _colorDialog = null;
+                // the swatch is clicked once the dialog is on the screen, OK once the click is handled
+                _colorTicks++;
+                if (_colorTicks == 3)
+                {
+                    ClickSwatch(_colorDialog, Convert.ToInt32(_answers.Dequeue()));
+                }
+                else if (_colorTicks == 6)
+                {
+                    FindButton(_colorDialog, "OK").PerformClick();
+                    _colorDialog = null;
+                }
                 return;
             }
             foreach (Form dialog in System.Windows.Forms.Application.OpenForms)
@@ -107,9 +129,8 @@ namespace GraphMLGenerator.Tests
                 }
                 else if (dialog.Text == "Color")
                 {
-                    _answers.Dequeue();
-                    ClickFirstBaseColor(dialog);
                     _colorDialog = dialog;
+                    _colorTicks = 0;
                 }
                 else
                 {
@@ -140,20 +161,22 @@ namespace GraphMLGenerator.Tests
             return null;
         }
 
-        // Mono's colour dialog takes a colour only from the mouse or the keyboard: click its top left swatch
-        private static void ClickFirstBaseColor(Form dialog)
+        // Mono's colour dialog takes a colour only from the mouse or the keyboard: click a swatch
+        private static void ClickSwatch(Form dialog, int number)
         {
-            Control swatch = null;
+            List<Control> swatches = new List<Control>();
             foreach (Control panel in dialog.Controls)
             {
                 foreach (Control control in panel.Controls)
                 {
-                    if (control.GetType().Name == "SmallColorControl" && (swatch == null || control.Top < swatch.Top || (control.Top == swatch.Top && control.Left < swatch.Left)))
+                    if (control.GetType().Name == "SmallColorControl")
                     {
-                        swatch = control;
+                        swatches.Add(control);
                     }
                 }
             }
+            swatches.Sort(delegate(Control a, Control b) { return a.Top != b.Top ? a.Top - b.Top : a.Left - b.Left; });
+            Control swatch = swatches[number];
             Point point = swatch.PointToScreen(new Point(swatch.Width / 2, swatch.Height / 2));
             Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 1").WaitForExit();
         }
