@@ -132,6 +132,11 @@ namespace GraphMLGenerator.Tests
                     _colorDialog = dialog;
                     _colorTicks = 0;
                 }
+                else if (_answers.Count == 0)
+                {
+                    Messages.Add("Unexpected dialog: " + dialog.Text);
+                    FindButton(dialog, "Cancel").PerformClick();
+                }
                 else
                 {
                     foreach (Control control in dialog.Controls)

@@ -201,13 +201,14 @@ namespace GraphMLGenerator.Tests
                 string styles = driver.WriteFile("styles.txt", "ID Reference\tNode shape\tNode color\tEdge style", "A\tdiamond\t#00FF00\tdotted");
 
                 driver.Click("btnLoadVisualStyles", styles);
-                XDocument graph = driver.Generate();
 
                 Assert.Equal("styles.txt", driver.Get<Button>("btnLoadVisualStyles").Text);
                 Assert.Equal(1, driver.Get<DataGridView>("dataGridView2").Rows.Count);
                 DataGridView grid = driver.Get<DataGridView>("dataGridView");
                 Assert.Equal(Color.Blue, grid.Rows[0].Cells[0].Style.ForeColor);
                 Assert.NotEqual(Color.Blue, grid.Rows[0].Cells[1].Style.ForeColor);
+
+                XDocument graph = driver.Generate();
                 Assert.Equal("diamond", Attribute(Node(graph, "A"), "Shape", "type"));
                 Assert.Equal("#00FF00", Attribute(Node(graph, "A"), "Fill", "color"));
                 Assert.Equal("ellipse", Attribute(Node(graph, "B"), "Shape", "type"));
