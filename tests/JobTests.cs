@@ -225,6 +225,7 @@ namespace GraphMLGenerator.Tests
                 driver.Generate("last.graphml");
 
                 Assert.StartsWith("Number of nodes: 4\n", driver.Get<Label>("labelStat").Text);
+                Assert.True(driver.Get<Label>("labelStat").Parent.ClientRectangle.Contains(driver.Get<Label>("labelStat").Bounds));
                 Assert.EndsWith("last.graphml", driver.Get<Button>("btnOpenLastGraph").Text);
                 Assert.StartsWith("Open the Last Graph: ", driver.Get<Button>("btnOpenLastGraph").Text);
                 DataGridView stat = driver.Get<DataGridView>("dataGridView3");

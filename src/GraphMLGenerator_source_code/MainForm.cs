@@ -1731,9 +1731,9 @@ namespace GraphMLGenerator
             // 
             // labelStat
             // 
-            this.labelStat.Location = new System.Drawing.Point(20, 480);
+            this.labelStat.Location = new System.Drawing.Point(10, 380);
             this.labelStat.Name = "labelStat";
-            this.labelStat.Size = new System.Drawing.Size(430, 30);
+            this.labelStat.Size = new System.Drawing.Size(420, 30);
             this.labelStat.TabIndex = 2;
             this.labelStat.Text = "List of nodes above";
             // 
@@ -1747,7 +1747,7 @@ namespace GraphMLGenerator
             this.dataGridView3.ReadOnly = true;
             this.dataGridView3.RowHeadersVisible = false;
             this.dataGridView3.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView3.Size = new System.Drawing.Size(420, 360);
+            this.dataGridView3.Size = new System.Drawing.Size(420, 320);
             this.dataGridView3.TabIndex = 1;
             // 
             // groupVisualStyles3
@@ -1764,9 +1764,9 @@ namespace GraphMLGenerator
             // 
             // labelInfoVisualStyles2
             // 
-            this.labelInfoVisualStyles2.Location = new System.Drawing.Point(20, 480);
+            this.labelInfoVisualStyles2.Location = new System.Drawing.Point(10, 380);
             this.labelInfoVisualStyles2.Name = "labelInfoVisualStyles2";
-            this.labelInfoVisualStyles2.Size = new System.Drawing.Size(430, 30);
+            this.labelInfoVisualStyles2.Size = new System.Drawing.Size(420, 30);
             this.labelInfoVisualStyles2.TabIndex = 2;
             this.labelInfoVisualStyles2.Text = "This loads custom visual styles. The file must be tab separated, with the followin" +
             "g column names on the first row: ID Reference, Node shape, Node color, Edge styl" +
@@ -1792,7 +1792,7 @@ namespace GraphMLGenerator
             this.dataGridView2.ReadOnly = true;
             this.dataGridView2.RowHeadersVisible = false;
             this.dataGridView2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView2.Size = new System.Drawing.Size(420, 360);
+            this.dataGridView2.Size = new System.Drawing.Size(420, 320);
             this.dataGridView2.TabIndex = 1;
             // 
             // groupVisualStyles
