@@ -95,11 +95,11 @@ namespace GraphMLGenerator.Tests
             {
                 // the swatch is clicked once the dialog is on the screen, OK once the click is handled
                 _colorTicks++;
-                if (_colorTicks == 3)
+                if (_colorTicks == 5)
                 {
                     ClickSwatch(_colorDialog, Convert.ToInt32(_answers.Dequeue()));
                 }
-                else if (_colorTicks == 6)
+                else if (_colorTicks == 10)
                 {
                     FindButton(_colorDialog, "OK").PerformClick();
                     _colorDialog = null;
@@ -115,6 +115,7 @@ namespace GraphMLGenerator.Tests
                 _answered.Add(dialog);
                 if (dialog.GetType().Name == "MessageBoxForm")
                 {
+                    // Mono's message box paints its text: no control holds it
                     Messages.Add(dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog));
                     Button button = _answers.Count > 0 ? FindButton(dialog, _answers.Peek()) : null;
                     if (button != null)
@@ -180,10 +181,15 @@ namespace GraphMLGenerator.Tests
                     }
                 }
             }
-            swatches.Sort(delegate(Control a, Control b) { return a.Top != b.Top ? a.Top - b.Top : a.Left - b.Left; });
+            swatches.Sort(CompareReadingOrder);
             Control swatch = swatches[number];
             Point point = swatch.PointToScreen(new Point(swatch.Width / 2, swatch.Height / 2));
             Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 1").WaitForExit();
+        }
+
+        private static int CompareReadingOrder(Control a, Control b)
+        {
+            return a.Top != b.Top ? a.Top - b.Top : a.Left - b.Left;
         }
 
         public void Dispose()
