@@ -138,6 +138,9 @@ namespace GraphMLGenerator.Tests
                 Assert.Equal(new string[] { "GraphML Generator Information: File 'graph.graphml' created.\nDo you want to view the graph?" },
                              driver.Messages.Select(m => m.Replace(driver.Folder + "/", "")));
                 Assert.Equal(1, driver.Get<TabControl>("FormTabControl").SelectedIndex);
+                DataGridView grid = driver.Get<DataGridView>("dataGridView");
+                Assert.Equal(-0.3, grid.Rows[3].Cells[2].Value);
+                Assert.Equal(Color.Red, grid.Rows[3].Cells[2].Style.ForeColor);
             }
         }
 
