@@ -18,11 +18,11 @@ namespace GraphMLGenerator.Tests
         {
             using (FormDriver driver = new FormDriver())
             {
-                string table = driver.WriteFile("types.txt", "ID1\tID2\tValue\tCount", "A\tB\t1\t1", "B\tC\t2.5\t2", "C\t7\t3\t3");
+                string table = driver.WriteFile("types.txt", "ID1\tID2\tValue\tCount\tP", "A\tB\t1\t1\t0.5", "B\tC\t2.5\t2\tNA", "C\t7\t3\t3\t0.25");
 
                 driver.Click("btnOpenFile", table);
                 Assert.Equal(new string[] { "Value" }, Items(driver, "comboMetric"));
-                Assert.Equal(new string[] { "ID1", "ID2" }, Items(driver, "comboRef1"));
+                Assert.Equal(new string[] { "ID1", "ID2", "P" }, Items(driver, "comboRef1"));
 
                 driver.Get<ComboBox>("comboColumnTypes").SelectedIndex = 1;
                 driver.Click("btnOpenFile", table);

@@ -395,7 +395,7 @@ namespace GraphMLGenerator
                             {
                                 dataColumnTypes[i] = typeof(string);
                             }
-                            else if (type_cell == typeof(double))
+                            else if (type_cell == typeof(double) && dataColumnTypes[i] != typeof(string))
                             {
                                 dataColumnTypes[i] = typeof(double);
                             }
