@@ -14,10 +14,10 @@ namespace GraphMLGenerator.Tests
             "# correlations",
             "",
             "ID_REF1\tID_REF2\tCorrelation\tScore\tSymbol1\tSymbol2",
-            "A\tB\t0.9\t2.5\tGA\tGB",
-            "A\tC\t0.5\t1.5\tGA\tGC",
-            "B\tC\t-0.3\t0.5\tGB\tGC",
-            "D\tA\t0.7\t3.5\tGD\tGA",
+            "A\tB\t0.9\t2.5\tGÄ\tGB",
+            "A\tC\t0.5\t1.5\tGÄ\tG&C",
+            "B\tC\t-0.3\t0.5\tGB\tG&C",
+            "D\tA\t0.7\t3.5\tGD\tGÄ",
         };
 
         // Opens Table with ID Reference 2 set to the second text column
@@ -129,8 +129,8 @@ namespace GraphMLGenerator.Tests
                 Assert.Equal("3", Attribute(Edge(graph, "D-A"), "LineStyle", "width"));
                 Assert.Equal("1", Attribute(Edge(graph, "A-C"), "LineStyle", "width"));
                 Assert.Equal("#000000", Attribute(Edge(graph, "A-C"), "LineStyle", "color"));
-                Assert.Equal("A\n(GA)", Node(graph, "A").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
-                Assert.Equal("C\n(GC)", Node(graph, "C").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
+                Assert.Equal("A\n(GÄ)", Node(graph, "A").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
+                Assert.Equal("C\n(G&C)", Node(graph, "C").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
                 Assert.Equal("ellipse", Attribute(Node(graph, "A"), "Shape", "type"));
                 Assert.Equal("#FFCC00", Attribute(Node(graph, "A"), "Fill", "color"));
                 Assert.Equal(new string[] { "GraphML Generator Information: File 'graph.graphml' created.\nDo you want to view the graph?" },

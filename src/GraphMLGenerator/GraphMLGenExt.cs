@@ -13,7 +13,7 @@ namespace GraphMLGenerator
 
         public GraphMLGenExt(ArrayList pairs, GraphOptions options, string saveFileName)
         {
-            streamWriter = new StreamWriter(saveFileName, false, Encoding.ASCII);
+            streamWriter = new StreamWriter(saveFileName, false, new UTF8Encoding(false));
 
             streamWriter.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
             streamWriter.WriteLine("<graphml xmlns=\"http://graphml.graphdrawing.org/xmlns\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:y=\"http://www.yworks.com/xml/graphml\" xsi:schemaLocation=\"http://graphml.graphdrawing.org/xmlns http://www.yworks.com/xml/schema/graphml/1.1/ygraphml.xsd\">");
@@ -199,7 +199,7 @@ namespace GraphMLGenerator
         //Adds a new node to the graph.
         private void GraphAddNode(string nodeName, string nodeLabel, string nodeFillColor, string nodeShapeType, int nodeGeometryWidth, int nodeGeometryHeight, int nodeGeometryPositionX, int nodeGeometryPositionY)
         {
-            streamWriter.WriteLine("\t<node id=\"{0}\">", nodeName);
+            streamWriter.WriteLine("\t<node id=\"{0}\">", System.Security.SecurityElement.Escape(nodeName));
             streamWriter.WriteLine("\t  <data key=\"d0\">");
             streamWriter.WriteLine("\t\t<y:ShapeNode>");
             streamWriter.WriteLine("\t\t  <y:Geometry height=\"{0}\" width=\"{1}\" x=\"{2}\" y=\"{3}\" />", nodeGeometryHeight, nodeGeometryWidth, nodeGeometryPositionX, nodeGeometryPositionY);
@@ -207,7 +207,7 @@ namespace GraphMLGenerator
             streamWriter.WriteLine("\t\t  <y:BorderStyle type=\"line\" width=\"1.0\" color=\"#000000\" />");
             if (nodeLabel != "")
             {
-                streamWriter.WriteLine("\t\t  <y:NodeLabel x=\"0.0\" y=\"0.0\" width=\"11.0\" height=\"20.0\" visible=\"true\" alignment=\"center\" fontFamily=\"Dialog\" fontSize=\"8\" fontStyle=\"plain\" textColor=\"#000000\" modelName=\"internal\" modelPosition=\"c\" autoSizePolicy=\"content\">{0}</y:NodeLabel>", nodeLabel);
+                streamWriter.WriteLine("\t\t  <y:NodeLabel x=\"0.0\" y=\"0.0\" width=\"11.0\" height=\"20.0\" visible=\"true\" alignment=\"center\" fontFamily=\"Dialog\" fontSize=\"8\" fontStyle=\"plain\" textColor=\"#000000\" modelName=\"internal\" modelPosition=\"c\" autoSizePolicy=\"content\">{0}</y:NodeLabel>", System.Security.SecurityElement.Escape(nodeLabel));
             }
             streamWriter.WriteLine("\t\t  <y:Shape type=\"{0}\" />", nodeShapeType);
             streamWriter.WriteLine("\t\t</y:ShapeNode>");
@@ -218,7 +218,7 @@ namespace GraphMLGenerator
         //Adds a new edge to the graph.
         private void GraphAddEdge(string edgeSource, string edgeTarget, string edgeLabel, string edgeLineStyle, string edgeLineWidth, string edgeLineColor)
         {
-            streamWriter.WriteLine("\t<edge id=\"{0}\" source=\"{1}\" target=\"{2}\">", edgeSource + "-" + edgeTarget, edgeSource, edgeTarget);
+            streamWriter.WriteLine("\t<edge id=\"{0}\" source=\"{1}\" target=\"{2}\">", System.Security.SecurityElement.Escape(edgeSource + "-" + edgeTarget), System.Security.SecurityElement.Escape(edgeSource), System.Security.SecurityElement.Escape(edgeTarget));
             streamWriter.WriteLine("\t  <data key=\"d1\">");
             streamWriter.WriteLine("\t\t<y:PolyLineEdge>");
             streamWriter.WriteLine("\t\t  <y:Path sx=\"0.0\" sy=\"0.0\" tx=\"0.0\" ty=\"0.0\" />");
