@@ -132,6 +132,9 @@ namespace GraphMLGenerator.Tests
 
                 Assert.Equal("GraphML Generator Error: No affymetrix annotations found in the file.", driver.Messages.Single());
                 Assert.True(driver.Get<ComboBox>("comboDisp1").Enabled);
+
+                driver.Get<CheckBox>("checkShowDisplayColumns").Checked = true;
+                Assert.Equal("A\n(A)", JobTests.Node(driver.Generate(), "A").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
             }
         }
     }

@@ -768,6 +768,7 @@ namespace GraphMLGenerator
                     }
                     if (temp1count == 0)
                     {
+                        _htNodeGenes = null;
                         MessageBox.Show("No affymetrix annotations found in the file.",
                                    "GraphML Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
