@@ -9,7 +9,7 @@ namespace GraphMLGenerator
     public class GraphMLGenExt
     {
         private StreamWriter streamWriter;
-        private Random rValue = new Random();
+        private Random random = new Random();
 
         public GraphMLGenExt(ArrayList pairs, GraphOptions options, string saveFileName)
         {
@@ -21,12 +21,11 @@ namespace GraphMLGenerator
             streamWriter.WriteLine("  <key for=\"edge\" id=\"d1\" yfiles.type=\"edgegraphics\" />");
             streamWriter.WriteLine("  <graph edgedefault=\"directed\" id=\"G\">");
 
-            ArrayList NodeList = options.NodeList;
-            foreach (GraphNode node in NodeList)
+            foreach (GraphNode node in options.NodeList)
             {
                 string nodeID = node.NodeReference;
                 string nodeFillColor = options.NodeFillColor;
-                string nodeshapeType = options.NodeShapeType;
+                string nodeShapeType = options.NodeShapeType;
 
                 if (options.VisualStyles != null)
                 {
@@ -35,7 +34,7 @@ namespace GraphMLGenerator
                         if (vs.Reference == nodeID)
                         {
                             nodeFillColor = vs.NodeFillColor;
-                            nodeshapeType = vs.NodeShapeType;
+                            nodeShapeType = vs.NodeShapeType;
                         }
                     }
                 }
@@ -85,7 +84,7 @@ namespace GraphMLGenerator
                             {
                                 if (nodeID == (string)de.Key)
                                 {
-                                    nodeLabel += "\n(" + (string)de.Value + ")";
+                                    nodeLabel += "\n(" + de.Value + ")";
                                 }
                             }
                         }
@@ -148,7 +147,7 @@ namespace GraphMLGenerator
                     }
                 }
 
-                GraphAddNode(nodeID, nodeLabel, nodeFillColor, nodeshapeType, nodeGeometryWidth, nodeGeometryHeight, rValue.Next(100, 1000), rValue.Next(100, 1000));
+                GraphAddNode(nodeID, nodeLabel, nodeFillColor, nodeShapeType, nodeGeometryWidth, nodeGeometryHeight, random.Next(100, 1000), random.Next(100, 1000));
             }
 
             foreach (GraphPair pair in pairs)
@@ -236,13 +235,13 @@ namespace GraphMLGenerator
         // Calculates the size of a value falling in an old range within a new range.
         private string CalcSize(double value, double currMax, double currMin, double constMax, double constMin)
         {
-            double ooR = (double)(currMax - currMin) / (double)(constMax - constMin);     // Output Old Range
-            double nnR = constMin + (double)(value - currMin) / ooR; // Output Old Range ratio in Output New Range
-            if (Double.IsNaN(nnR) || Double.IsInfinity(nnR))
+            double rangeRatio = (currMax - currMin) / (constMax - constMin);     // Old range per unit of the new range
+            double newValue = constMin + (value - currMin) / rangeRatio; // Value placed in the new range
+            if (Double.IsNaN(newValue) || Double.IsInfinity(newValue))
             {
                 return "1";
             }
-            return String.Format("{0:0}", nnR);
+            return String.Format("{0:0}", newValue);
         }
     }
 }
