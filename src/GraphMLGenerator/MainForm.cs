@@ -163,8 +163,7 @@ namespace GraphMLGenerator
                 }
                 
                 // Read file
-                string FileName = openFileDialog.FileName;
-                TextReader rawFileData = new StreamReader(FileName);
+                TextReader rawFileData = new StreamReader(openFileDialog.FileName);
                 string fileLine = rawFileData.ReadLine();
                 while (fileLine.StartsWith("#") || fileLine.StartsWith("!") || fileLine.StartsWith("^") || fileLine.Trim().Length == 0)
                 {
@@ -388,14 +387,14 @@ namespace GraphMLGenerator
                 {
                     for (int j = 0; j < dataLines.Count; j++)
                     {
-                        Type type_cell = getObjectType(((string[])dataLines[j])[i]);
-                        if (dataColumnTypes[i] != type_cell)
+                        Type cellType = getObjectType(((string[])dataLines[j])[i]);
+                        if (dataColumnTypes[i] != cellType)
                         {
-                            if (type_cell == typeof(string))
+                            if (cellType == typeof(string))
                             {
                                 dataColumnTypes[i] = typeof(string);
                             }
-                            else if (type_cell == typeof(double) && dataColumnTypes[i] != typeof(string))
+                            else if (cellType == typeof(double) && dataColumnTypes[i] != typeof(string))
                             {
                                 dataColumnTypes[i] = typeof(double);
                             }
@@ -441,15 +440,15 @@ namespace GraphMLGenerator
                 {
                     if (textReference.Text.Contains(","))
                     {
-                        string[] components = Regex.Split(textReference.Text, ",");
-                        if (components.Length > 0)
+                        string[] references = Regex.Split(textReference.Text, ",");
+                        if (references.Length > 0)
                         {
                             filterReference = "(";
-                            for (int i = 0; i < components.Length; i++)
+                            for (int i = 0; i < references.Length; i++)
                             {
-                                string component = components[i].Replace("'", "''");
-                                filterReference += (" `" + comboRef1.SelectedItem.ToString() + "` = '" + component + "' Or `" + comboRef2.SelectedItem.ToString() + "` = '" + component + "' ");
-                                if (i != (components.Length - 1))
+                                string reference = references[i].Replace("'", "''");
+                                filterReference += (" `" + comboRef1.SelectedItem.ToString() + "` = '" + reference + "' Or `" + comboRef2.SelectedItem.ToString() + "` = '" + reference + "' ");
+                                if (i != (references.Length - 1))
                                 {
                                     filterReference += (" Or ");
                                 }
@@ -640,7 +639,7 @@ namespace GraphMLGenerator
             
             myGraphOptions.NodeShowLabels = comboNodeShowLabels.SelectedIndex;
             
-            //Step1: Number of connections. Mean Edge metrics ; => Node size
+            // Number of connections. Mean Edge metrics ; => Node size
             //Prepare List from pairs
 
             ArrayList nodeList = new ArrayList();
@@ -681,7 +680,7 @@ namespace GraphMLGenerator
             myGraphOptions.NodeMaxConn = sortConnections[sortConnections.Length - 1];
             foreach (DictionaryEntry w in htRefs)
             {
-                GraphNode current = new GraphNode((string)w.Key, (int)w.Value, (double)(((double)htRefsMean[w.Key]) / ((int)w.Value)));
+                GraphNode current = new GraphNode((string)w.Key, (int)w.Value, ((double)htRefsMean[w.Key]) / ((int)w.Value));
                 nodeList.Add(current);
             }
 
@@ -723,15 +722,15 @@ namespace GraphMLGenerator
                     _htNodeGenes = new Hashtable();
                     foreach (DataRow row in this._dataTable.Rows)
                     {
-                        string temp1 = row[this.comboRef1.SelectedItem.ToString()].ToString();
-                        string temp2 = row[this.comboRef2.SelectedItem.ToString()].ToString();
-                        if (!this._htNodeGenes.ContainsKey(temp1))
+                        string reference1 = row[this.comboRef1.SelectedItem.ToString()].ToString();
+                        string reference2 = row[this.comboRef2.SelectedItem.ToString()].ToString();
+                        if (!this._htNodeGenes.ContainsKey(reference1))
                         {
-                            this._htNodeGenes.Add(temp1, null);
+                            this._htNodeGenes.Add(reference1, null);
                         }
-                        if (!this._htNodeGenes.ContainsKey(temp2))
+                        if (!this._htNodeGenes.ContainsKey(reference2))
                         {
-                            this._htNodeGenes.Add(temp2, null);
+                            this._htNodeGenes.Add(reference2, null);
                         }
                     }
                     string[] keys = new String[this._htNodeGenes.Count];
@@ -739,8 +738,7 @@ namespace GraphMLGenerator
                     ArrayList keysAL = new ArrayList(keys);
                     
                     // Read everything and update hashtable where edges contains gene
-                    string FileName = openFileDialog.FileName;
-                    TextReader rawFileData = new StreamReader(FileName);
+                    TextReader rawFileData = new StreamReader(openFileDialog.FileName);
                     string fileLine = rawFileData.ReadLine();
                     while (fileLine.StartsWith("#") || fileLine.Trim().Length == 0)
                     {
@@ -758,15 +756,15 @@ namespace GraphMLGenerator
                         fileLine = rawFileData.ReadLine();
                     }
                     rawFileData.Close();
-                    int temp1count = 0;
+                    int annotatedCount = 0;
                     foreach (DictionaryEntry entry in _htNodeGenes)
                     {
                         if (_htNodeGenes[entry.Key] != null)
                         {
-                            temp1count++;
+                            annotatedCount++;
                         }
                     }
-                    if (temp1count == 0)
+                    if (annotatedCount == 0)
                     {
                         _htNodeGenes = null;
                         MessageBox.Show("No affymetrix annotations found in the file.",
@@ -804,8 +802,7 @@ namespace GraphMLGenerator
                 {
                     this.btnLoadVisualStyles.Text = openFileDialog.SafeFileName;
                     // Read file
-                    string FileName = openFileDialog.FileName;
-                    TextReader rawFileData = new StreamReader(FileName);
+                    TextReader rawFileData = new StreamReader(openFileDialog.FileName);
                     string fileLine = rawFileData.ReadLine();
                     while (fileLine.StartsWith("#") || fileLine.Trim().Length == 0)
                     {
@@ -862,26 +859,26 @@ namespace GraphMLGenerator
         
         private void btnColor_Click(System.Object sender, System.EventArgs e)
         {
-            ColorDialog myColor = new ColorDialog();
-            if (myColor.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            ColorDialog colorDialog = new ColorDialog();
+            if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color MyColor = myColor.Color;
-                string hexOfMyColor = String.Format("#{0:x2}{1:x2}{2:x2}", MyColor.R, MyColor.G, MyColor.B);
-                hexOfMyColor = hexOfMyColor.ToUpper();
-                ((Button)sender).BackColor = MyColor;
-                ((Button)sender).Text = hexOfMyColor;
+                Color color = colorDialog.Color;
+                string hexOfColor = String.Format("#{0:x2}{1:x2}{2:x2}", color.R, color.G, color.B);
+                hexOfColor = hexOfColor.ToUpper();
+                ((Button)sender).BackColor = color;
+                ((Button)sender).Text = hexOfColor;
                 
                 if (((Button)sender).Name == this.btnNodeFillColor.Name)
                 {
-                    this._nodeFillColor = hexOfMyColor;
+                    this._nodeFillColor = hexOfColor;
                 }
                 else if (((Button)sender).Name == this.btnEdgeLineColor.Name)
                 {
-                    this._edgeLineColor = hexOfMyColor;
+                    this._edgeLineColor = hexOfColor;
                 }
                 else if (((Button)sender).Name == this.btnEdgeLineNegativeColor.Name)
                 {
-                    this._edgeLineNegativeColor = hexOfMyColor;
+                    this._edgeLineNegativeColor = hexOfColor;
                 }
             }
         }
@@ -952,16 +949,16 @@ namespace GraphMLGenerator
                 labelStat.Text = "Number of nodes: " + options.NodeList.Count + "\n" + options.ErrorGenExt;
                 
                 // Load into datagridview
-                System.Data.DataTable _dataTableStat = new System.Data.DataTable();
-                _dataTableStat.Columns.Add("Node ID", typeof(string));
-                _dataTableStat.Columns.Add("Connections", typeof(int));
-                _dataTableStat.Columns.Add("Mean metric value", typeof(double));
+                System.Data.DataTable dataTableStat = new System.Data.DataTable();
+                dataTableStat.Columns.Add("Node ID", typeof(string));
+                dataTableStat.Columns.Add("Connections", typeof(int));
+                dataTableStat.Columns.Add("Mean metric value", typeof(double));
                 
                 foreach (GraphNode node in options.NodeList)
                 {
-                    _dataTableStat.Rows.Add(node.NodeReference, node.NodeCount, node.NodeMeanValue);
+                    dataTableStat.Rows.Add(node.NodeReference, node.NodeCount, node.NodeMeanValue);
                 }
-                dataGridView3.DataSource = _dataTableStat.DefaultView;
+                dataGridView3.DataSource = dataTableStat.DefaultView;
             }
             catch (Exception ex)
             {
