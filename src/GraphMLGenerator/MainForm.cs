@@ -678,9 +678,9 @@ namespace GraphMLGenerator
             Array.Sort(sortConnections);
             myGraphOptions.NodeMinConn = sortConnections[0];
             myGraphOptions.NodeMaxConn = sortConnections[sortConnections.Length - 1];
-            foreach (DictionaryEntry w in htRefs)
+            foreach (DictionaryEntry entry in htRefs)
             {
-                GraphNode current = new GraphNode((string)w.Key, (int)w.Value, ((double)htRefsMean[w.Key]) / ((int)w.Value));
+                GraphNode current = new GraphNode((string)entry.Key, (int)entry.Value, ((double)htRefsMean[entry.Key]) / ((int)entry.Value));
                 nodeList.Add(current);
             }
 
