@@ -91,6 +91,8 @@ namespace GraphMLGenerator.Tests
 
                 Assert.StartsWith("GraphML Generator Error: " + message, driver.Messages.Single());
                 Assert.False(driver.Get<GroupBox>("groupSelect").Enabled);
+                // the file is closed again
+                File.Open(Path.Combine(driver.Folder, "bad.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
             }
         }
 
@@ -123,18 +125,35 @@ namespace GraphMLGenerator.Tests
             }
         }
 
-        [Fact]
-        public void AnnotationsWithoutKnownIdsAreReported()
+        [Theory]
+        [InlineData("No affymetrix annotations found in the file.", "X\tgene x")]
+        [InlineData("Unknown error.", "A\tgene a", "B")]
+        public void AnnotationsThatAreNotLoadedAreReportedAndDropped(string message, params string[] lines)
         {
             using (FormDriver driver = JobTests.OpenTable())
             {
-                driver.Click("btnLoadGenes", driver.WriteFile("annotations.txt", "X\tgene x"));
+                string annotations = driver.WriteFile("annotations.txt", lines);
+                driver.Click("btnLoadGenes", annotations);
 
-                Assert.Equal("GraphML Generator Error: No affymetrix annotations found in the file.", driver.Messages.Single());
+                Assert.StartsWith("GraphML Generator Error: " + message, driver.Messages.Single());
                 Assert.True(driver.Get<ComboBox>("comboDisp1").Enabled);
+                File.Open(annotations, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
                 driver.Get<CheckBox>("checkShowDisplayColumns").Checked = true;
                 Assert.Equal("A\n(A)", JobTests.Node(driver.Generate(), "A").Descendants(FormDriver.Y + "NodeLabel").Single().Value);
+            }
+        }
+
+        [Fact]
+        public void VisualStylesThatDoNotLoadAreReportedAndTheFileClosed()
+        {
+            using (FormDriver driver = JobTests.OpenTable())
+            {
+                string styles = driver.WriteFile("styles.txt", "ID Reference\tNode shape\tNode color\tEdge style", "A\tdiamond\t#00FF00\tdotted\tdashed");
+                driver.Click("btnLoadVisualStyles", styles);
+
+                Assert.StartsWith("GraphML Generator Error: Unknown error.", driver.Messages.Single());
+                File.Open(styles, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
             }
         }
     }

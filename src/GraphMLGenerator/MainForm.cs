@@ -149,6 +149,7 @@ namespace GraphMLGenerator
             // comboColumnNames : 0"automatically detected", 1"at first row", 2"not present"
             // comboSeparator : 0"automatically detected", 1"tab \t", 2"comma ,"
             
+            TextReader rawFileData = null;
             try
             {
                 // Open File
@@ -163,7 +164,7 @@ namespace GraphMLGenerator
                 }
                 
                 // Read file
-                TextReader rawFileData = new StreamReader(openFileDialog.FileName);
+                rawFileData = new StreamReader(openFileDialog.FileName);
                 string fileLine = rawFileData.ReadLine();
                 while (fileLine.StartsWith("#") || fileLine.StartsWith("!") || fileLine.StartsWith("^") || fileLine.Trim().Length == 0)
                 {
@@ -363,6 +364,13 @@ namespace GraphMLGenerator
             {
                 MessageBox.Show("Unknown error." + "\n[" + ex.Message + "]",
                                "GraphML Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (rawFileData != null)
+                {
+                    rawFileData.Close();
+                }
             }
             // NullReferenceException          rawFileData is null
             // ArgumentOutOfRangeException     first column doesn't have type double
@@ -709,6 +717,7 @@ namespace GraphMLGenerator
                 
         private void btnLoadGenes_Click(System.Object sender, System.EventArgs e)
         {
+            TextReader rawFileData = null;
             try
             {
                 // Open File
@@ -738,7 +747,7 @@ namespace GraphMLGenerator
                     ArrayList keysAL = new ArrayList(keys);
                     
                     // Read everything and update hashtable where edges contains gene
-                    TextReader rawFileData = new StreamReader(openFileDialog.FileName);
+                    rawFileData = new StreamReader(openFileDialog.FileName);
                     string fileLine = rawFileData.ReadLine();
                     while (fileLine.StartsWith("#") || fileLine.Trim().Length == 0)
                     {
@@ -783,13 +792,22 @@ namespace GraphMLGenerator
             }
             catch (Exception ex)
             {
+                _htNodeGenes = null;
                 MessageBox.Show("Unknown error." + "\n[" + ex.Message + "]",
                                "GraphML Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (rawFileData != null)
+                {
+                    rawFileData.Close();
+                }
             }
         }
         
         private void btnLoadVisualStyles_Click(System.Object sender, System.EventArgs e)
         {
+            TextReader rawFileData = null;
             try
             {
                 // Open File
@@ -802,7 +820,7 @@ namespace GraphMLGenerator
                 {
                     this.btnLoadVisualStyles.Text = openFileDialog.SafeFileName;
                     // Read file
-                    TextReader rawFileData = new StreamReader(openFileDialog.FileName);
+                    rawFileData = new StreamReader(openFileDialog.FileName);
                     string fileLine = rawFileData.ReadLine();
                     while (fileLine.StartsWith("#") || fileLine.Trim().Length == 0)
                     {
@@ -854,6 +872,13 @@ namespace GraphMLGenerator
             {
                 MessageBox.Show("Unknown error." + "\n[" + ex.Message + "]",
                                "GraphML Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (rawFileData != null)
+                {
+                    rawFileData.Close();
+                }
             }
         }
         
